@@ -6,16 +6,6 @@ using System.Linq;
 
 namespace BRILAZO.Utility.Services
 {
-    public enum LogLevel
-    {
-        Debug,
-        Info,
-        Verbose,
-        Warn,
-        Error,
-        Fatal
-    }
-
     public class LoggingService
     {
         /// <summary>

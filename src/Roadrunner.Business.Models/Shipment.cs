@@ -1,0 +1,7 @@
+namespace Roadrunner.Business.Models
+{
+    public class Shipment
+    {
+        public string proNumber { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Roadrunner.Business.Models
+{
+    public class StateProvince
+    {
+        public string StateProvinceCode { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Roadrunner.Business.Models
+{
+    public class Terminal
+    {
+    }
+}
