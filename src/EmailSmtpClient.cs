@@ -24,8 +24,8 @@ namespace BRILAZO.Utility
             {
                 subject = $"DEV - {subject}";
             }
-            var email = new SmtpClient(EmailConfig.SmtpHost);
-            var msg = new MailMessage
+            using var email = new SmtpClient(EmailConfig.SmtpHost);
+            using var msg = new MailMessage
             {
                 From = new MailAddress(sendFrom),
                 To = { sendTo.Replace(";", ",") },
@@ -43,8 +43,8 @@ namespace BRILAZO.Utility
             {
                 subject = $"DEV - {subject}";
             }
-            var email = new SmtpClient(EmailConfig.SmtpHost);
-            var msg = new MailMessage
+            using var email = new SmtpClient(EmailConfig.SmtpHost);
+            using var msg = new MailMessage
             {
                 From = new MailAddress(sendFrom),
                 To = { sendTo.Replace(";", ",") },
