@@ -8,7 +8,11 @@ if ! command -v pg_ctlcluster >/dev/null; then
     apt-get update && apt-get install -y postgresql
 fi
 version=$(ls /etc/postgresql | sort -n | tail -n 1)
-pg_ctlcluster "$version" main status >/dev/null || pg_ctlcluster "$version" main start
+# Ask the server itself: a pid file can outlive it, or it can be stopping while this starts.
+for attempt in $(seq 30); do
+    pg_isready -q && break
+    pg_ctlcluster "$version" main start || sleep 1
+done
 as_postgres() { runuser -u postgres -- "$@"; }
 as_postgres psql -tAc "SELECT 1 FROM pg_roles WHERE rolname = 'roadrunner'" | grep -q 1 ||
     as_postgres psql -c "CREATE ROLE roadrunner LOGIN PASSWORD 'roadrunner'"
