@@ -117,16 +117,16 @@ namespace BRILAZO.Utility.Services
         /// </summary>
         private static List<LogSink> NormalizeSinks(List<LogSink> sinks)
         {
-            var dictonary = new Dictionary<LogSink, bool>();
+            var dictionary = new Dictionary<LogSink, bool>();
             foreach (var sink in sinks)
             {
-                if (!dictonary.ContainsKey(sink))
+                if (!dictionary.ContainsKey(sink))
                 {
-                    dictonary[sink] = true;
+                    dictionary[sink] = true;
                 }
             }
 
-            return dictonary.Keys.ToList();
+            return dictionary.Keys.ToList();
         }
     }
 }
