@@ -371,11 +371,9 @@ namespace BRILAZO.Utility.Data
                 {
                     while (reader.Read())
                     {
-                        string s_proNumber = reader["ProNumber"].ToString();
-
                         InspectionCertificate inspectionCertificate = new InspectionCertificate
                         {
-                            Shipment = { proNumber = s_proNumber }
+                            Shipment = { proNumber = reader["ProNumber"].ToString() }
                         };
 
                         return inspectionCertificate;
